@@ -39,7 +39,7 @@ namespace Szkoła
         {
             InitializeComponent();
         }
-        public static string polaczenie = "SERVER=sql.example;DATABASE=database_name;UID=user_name;PASSWORD=password;";
+        public static string polaczenie = Properties.Settings.Default["polaczenie"].ToString();
         public static MySqlConnection connection = new MySqlConnection(polaczenie);
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace Szkoła
     public partial class Wydruki : Form
     {
         //MYSQL
-        public static string polaczenie = "SERVER=db.example;DATABASE=database;UID=user;PASSWORD=password";
+        public static string polaczenie = Properties.Settings.Default["polaczenie"].ToString();
         /// <summary>
         /// Static, so the connection is shared by every Wydruki window. Each block opens it and
         /// closes it again, so two windows loading at once would conflict.

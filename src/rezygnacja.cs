@@ -48,7 +48,7 @@ namespace Szkoła
         public int id_ucznia;
         public int id_kursu;
         public MySqlDataReader Reader;
-        public static string polaczenie = "SERVER=db.example;DATABASE=school_db;UID=db_user;PASSWORD=<password>;";
+        public static string polaczenie = Properties.Settings.Default["polaczenie"].ToString();
         /// <summary>
         /// The connection is static and shared by every instance of this form, so only one instance
         /// may have it open at a time.

@@ -10,7 +10,7 @@ namespace Szkoła
 {
     public partial class zapiszKurs : Form
     {
-        public static string polaczenie = "SERVER=sql.hosting.example;DATABASE=database_name;UID=user_name;PASSWORD=password;";
+        public static string polaczenie = Properties.Settings.Default["polaczenie"].ToString();
         public static MySqlConnection connection = new MySqlConnection(polaczenie);
         public MySqlCommand command = connection.CreateCommand();
         public MySqlDataReader Reader;
