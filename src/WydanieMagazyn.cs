@@ -449,9 +449,9 @@ namespace Szkoła
 
         private void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            // Quantity checks and total recalculation run only when issuing. When receiving, edits
-            // to the quantity do not update the VAT or gross cells.
-            if (wydanie && e.ColumnIndex == 3)
+            // The quantity is checked and the totals recalculated on an issue and a receipt alike;
+            // only an issue compares the quantity with the stock.
+            if (e.ColumnIndex == 3)
             {
                 decimal value = 0;
                 try
@@ -465,9 +465,9 @@ namespace Szkoła
                 }
 
                 // The quantity is compared with the stock value in hidden cell 8. If the user
-                // declines, the quantity is capped at the stock value, but the totals below are
-                // still calculated from the parsed value.
-                if (decimal.Parse(dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString()) >
+                // declines, the quantity is capped at the stock value, and the totals below are
+                // calculated from the quantity that stays in the cell.
+                if (wydanie && decimal.Parse(dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString()) >
                     decimal.Parse(dataGridView1.Rows[e.RowIndex].Cells[8].Value.ToString()))
                 {
                     DialogResult dr = MessageBox.Show("Stan magazynowy jest mniejszy od podanej wartości\nCzy wpisać tą wartość? Spowoduje to ujemny stan magazynowy", "UWAGA!", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -480,8 +480,9 @@ namespace Szkoła
                         dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = decimal.Parse(dataGridView1.Rows[e.RowIndex].Cells[8].Value.ToString());
                     }
                 }
-                // Totals are recalculated only for a nonzero parsed quantity. When the quantity is
-                // 0 or fails to parse, the VAT and gross cells keep their previous values.
+                value = decimal.Parse(dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
+                // Totals are recalculated only for a nonzero quantity. When the quantity is 0 or
+                // fails to parse, the VAT and gross cells keep their previous values.
                 if (value != 0)
                 {
                     decimal bruttoo = decimal.Parse(dataGridView1.Rows[e.RowIndex].Cells[4].Value.ToString());
@@ -516,7 +517,7 @@ namespace Szkoła
                     // The number is the user-editable nr text joined to the mask remainder, not
                     // the nrzmaska preview.
                     command.Parameters.AddWithValue("@numerzmaska", nr.Text + maska.Text);
-                    command.Parameters.AddWithValue("@data", dateTimePicker1.Value.ToShortDateString());
+                    command.Parameters.AddWithValue("@data", dateTimePicker1.Value.Date);
                     Reader = command.ExecuteReader();
                     Reader.Close();
                     id_wydania = 0;
@@ -575,7 +576,7 @@ namespace Szkoła
                     command.Parameters.AddWithValue("@dane2", adres.Text);
                     command.Parameters.AddWithValue("@numer", nr.Text);
                     command.Parameters.AddWithValue("@numerzmaska", nr.Text + maska.Text);
-                    command.Parameters.AddWithValue("@data", dateTimePicker1.Value.ToShortDateString());
+                    command.Parameters.AddWithValue("@data", dateTimePicker1.Value.Date);
                     Reader = command.ExecuteReader();
                     Reader.Close();
                     id_wydania = 0;
@@ -624,6 +625,7 @@ namespace Szkoła
                     Close();
                     Wydruki wydruki = new Wydruki();
                     wydruki.wydanie = true;
+                    wydruki.wz = wydanie;
                     wydruki.id = id_wydania;
                     wydruki.ShowDialog();
                 }

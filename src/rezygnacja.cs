@@ -527,9 +527,7 @@ namespace Szkoła
                     command.CommandText = "update rezygnacje set powod = @powod, datarezygnacji = @datarezygnacji where id_rezygnacja = @id_rezygnacji";
                     // The reason is stored in upper case.
                     command.Parameters.AddWithValue("@powod", textBox1.Text.ToUpper());
-                    // The date is sent as a short-date string in the current culture's format, not
-                    // as a date value.
-                    command.Parameters.AddWithValue("@datarezygnacji", dateTimePicker1.Value.ToShortDateString());
+                    command.Parameters.AddWithValue("@datarezygnacji", dateTimePicker1.Value.Date);
                     command.Parameters.AddWithValue("@id_rezygnacji", id_rezygnacji);
                     Reader = command.ExecuteReader();
                     Reader.Close();

@@ -251,6 +251,7 @@ namespace Szkoła
                 Reader.Close();
                 connection.Close();
                 stazz.Text = "Rabat za staż wynosi = " + stazowe  ;
+                staz.Text = stazu.ToString();
             }
             else
             {
