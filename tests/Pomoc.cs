@@ -141,6 +141,7 @@ namespace Szkoła.Tests
     {
         public DataSet Baza;
         public string Widok;
+        public string Raport;
 
         public bool Czytaj(Form f)
         {
@@ -149,7 +150,9 @@ namespace Szkoła.Tests
                 return false;
             }
             Baza = Pomoc.Pole<DataSet>(f, "baza");
-            Widok = Pomoc.Pole<Control>(f, "reportViewer1").Controls[0].Text;
+            Microsoft.Reporting.WinForms.ReportViewer viewer = Pomoc.Pole<Microsoft.Reporting.WinForms.ReportViewer>(f, "reportViewer1");
+            Widok = viewer.Controls[0].Text;
+            Raport = viewer.LocalReport.ReportPath;
             f.Close();
             StringAssert.DoesNotContain("Error", Widok);
             return true;
