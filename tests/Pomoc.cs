@@ -73,17 +73,15 @@ namespace Szkoła.Tests
             List<string> podpisy = new List<string>();
             HashSet<Form> zalatwione = new HashSet<Form>();
             int i = 0;
-            bool w_toku = false;
             DateTime koniec = DateTime.Now.AddSeconds(30);
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && !zalatwione.Contains(x));
-                if (f == null || w_toku)
+                if (f == null)
                 {
                     return;
                 }
-                w_toku = true;
                 if (i >= odpowiedzi.Length || DateTime.Now > koniec)
                 {
                     podpisy.Add("bez odpowiedzi: " + f.Text);
@@ -113,7 +111,6 @@ namespace Szkoła.Tests
                         f.DialogResult = DialogResult.Cancel;
                     }
                 }
-                w_toku = false;
             };
             timer.Start();
             try
