@@ -481,20 +481,17 @@ namespace Szkoła
                     }
                 }
                 value = decimal.Parse(dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
-                // Totals are recalculated only for a nonzero quantity. When the quantity is 0 or
-                // fails to parse, the VAT and gross cells keep their previous values.
-                if (value != 0)
-                {
-                    decimal bruttoo = decimal.Parse(dataGridView1.Rows[e.RowIndex].Cells[4].Value.ToString());
-                    decimal vat = decimal.Parse(dataGridView1.Rows[e.RowIndex].Cells[5].Value.ToString());
-                    // Works backwards from the gross line value: VAT = gross − gross / (1 +
-                    // rate/100). Example: quantity 2 at unit gross 12.30 with rate 23 gives gross
-                    // 24.60, net 20.00, VAT 4.60, rounded to two places.
-                    decimal VAT = decimal.Round(value * bruttoo - (value * bruttoo / (vat / 100 + 1)),2);
-                    decimal brutto = value * bruttoo;
-                    dataGridView1.Rows[e.RowIndex].Cells[6].Value = VAT;
-                    dataGridView1.Rows[e.RowIndex].Cells[7].Value = brutto;
-                }
+                // Totals are recalculated from the quantity left in the cell, so a quantity of 0,
+                // or one that failed to parse, gives totals of 0.
+                decimal bruttoo = decimal.Parse(dataGridView1.Rows[e.RowIndex].Cells[4].Value.ToString());
+                decimal vat = decimal.Parse(dataGridView1.Rows[e.RowIndex].Cells[5].Value.ToString());
+                // Works backwards from the gross line value: VAT = gross − gross / (1 +
+                // rate/100). Example: quantity 2 at unit gross 12.30 with rate 23 gives gross
+                // 24.60, net 20.00, VAT 4.60, rounded to two places.
+                decimal VAT = decimal.Round(value * bruttoo - (value * bruttoo / (vat / 100 + 1)),2);
+                decimal brutto = value * bruttoo;
+                dataGridView1.Rows[e.RowIndex].Cells[6].Value = VAT;
+                dataGridView1.Rows[e.RowIndex].Cells[7].Value = brutto;
             }
         }
 
@@ -504,116 +501,125 @@ namespace Szkoła
             // the warning is shown.
             if (nazwa.Text.Length > 3 && dataGridView1.Rows.Count > 0)
             {
-                if (wydanie)
+                // If a statement fails, the finally block closes the shared connection and any open
+                // reader, so the next Open does not find it still open.
+                try
                 {
-                    connection.Open();
-                    command.Parameters.Clear();
-                    command.CommandText = "insert into wydanie(id_szkoly,wystawia,dane1,dane2,numer,numerzmaska,data) values(" + Properties.Settings.Default["id_szkoly"] +
-                        ",@wystawia,@dane1,@dane2,@numer,@numerzmaska,@data)";
-                    command.Parameters.AddWithValue("@wystawia", Properties.Settings.Default["nazwisko"] + " " + Properties.Settings.Default["imie"]);
-                    command.Parameters.AddWithValue("@dane1", nazwa.Text);
-                    command.Parameters.AddWithValue("@dane2", adres.Text);
-                    command.Parameters.AddWithValue("@numer", nr.Text);
-                    // The number is the user-editable nr text joined to the mask remainder, not
-                    // the nrzmaska preview.
-                    command.Parameters.AddWithValue("@numerzmaska", nr.Text + maska.Text);
-                    command.Parameters.AddWithValue("@data", dateTimePicker1.Value.Date);
-                    Reader = command.ExecuteReader();
-                    Reader.Close();
-                    id_wydania = 0;
-                    // The new header's id is taken as the highest id for this school, and the
-                    // lines below attach to it. This only holds if no other header for the same
-                    // school is inserted between these two statements.
-                    command.CommandText = "select max(id_wydania) from wydanie where id_szkoly = " + Properties.Settings.Default["id_szkoly"];
-                    Reader = command.ExecuteReader();
-                    while (Reader.Read())
+                    if (wydanie)
                     {
-                        id_wydania = Reader.GetInt32(0);
-                    }
-                    Reader.Close();
-                    connection.Close();
-
-                    for (int i = 0; i < dataGridView1.Rows.Count; i++)
-                    {
-                        int id_prod = int.Parse(dataGridView1.Rows[i].Cells[0].Value.ToString());
-                        string nazwaprod = dataGridView1.Rows[i].Cells[2].Value.ToString();
-                        decimal ile = decimal.Parse(dataGridView1.Rows[i].Cells[3].Value.ToString());
-                        decimal vat = decimal.Parse(dataGridView1.Rows[i].Cells[5].Value.ToString());
-                        // Net is derived again from the gross unit price shown in the grid, not
-                        // read back from the product. Because the gross was rounded to two places,
-                        // the net can differ slightly from the stored price.
-                        decimal netto = decimal.Parse(dataGridView1.Rows[i].Cells[4].Value.ToString()) / (vat / 100 + 1);
-                        int lp = i + 1;
-
                         connection.Open();
                         command.Parameters.Clear();
-                        // Numbers are put into the SQL text after swapping a decimal comma for a
-                        // dot. This lets a comma-decimal culture still produce valid MySQL
-                        // literals.
-                        command.CommandText = "insert into wydaniePozy(id_szkoly,id_wydanie,lp,nazwa,ile,netto,vat) values(" +
-                            Properties.Settings.Default["id_szkoly"] + "," + id_wydania + "," + lp + ",@nazwa," + ile.ToString().Replace(',', '.') + "," + netto.ToString().Replace(',', '.') + "," + vat.ToString().Replace(',', '.') + ")";
-                        command.Parameters.AddWithValue("@nazwa", nazwaprod.ToUpper());
+                        command.CommandText = "insert into wydanie(id_szkoly,wystawia,dane1,dane2,numer,numerzmaska,data) values(" + Properties.Settings.Default["id_szkoly"] +
+                            ",@wystawia,@dane1,@dane2,@numer,@numerzmaska,@data)";
+                        command.Parameters.AddWithValue("@wystawia", Properties.Settings.Default["nazwisko"] + " " + Properties.Settings.Default["imie"]);
+                        command.Parameters.AddWithValue("@dane1", nazwa.Text);
+                        command.Parameters.AddWithValue("@dane2", adres.Text);
+                        command.Parameters.AddWithValue("@numer", nr.Text);
+                        // The number is the user-editable nr text joined to the mask remainder, not
+                        // the nrzmaska preview.
+                        command.Parameters.AddWithValue("@numerzmaska", nr.Text + maska.Text);
+                        command.Parameters.AddWithValue("@data", dateTimePicker1.Value.Date);
                         Reader = command.ExecuteReader();
                         Reader.Close();
-
-                        // Issuing subtracts the quantity from stock and receiving adds it. Stock
-                        // can go negative if the user accepted that when editing the quantity.
-                        command.CommandText = "update produkty set magazyn = magazyn - " + ile.ToString().Replace(',', '.') + " where id_szkoly = " +
-                            Properties.Settings.Default["id_szkoly"] + " and id_produktu = " + id_prod;
+                        id_wydania = 0;
+                        // The new header's id is taken as the highest id for this school, and the
+                        // lines below attach to it. This only holds if no other header for the same
+                        // school is inserted between these two statements.
+                        command.CommandText = "select max(id_wydania) from wydanie where id_szkoly = " + Properties.Settings.Default["id_szkoly"];
                         Reader = command.ExecuteReader();
+                        while (Reader.Read())
+                        {
+                            id_wydania = Reader.GetInt32(0);
+                        }
                         Reader.Close();
                         connection.Close();
+
+                        for (int i = 0; i < dataGridView1.Rows.Count; i++)
+                        {
+                            int id_prod = int.Parse(dataGridView1.Rows[i].Cells[0].Value.ToString());
+                            string nazwaprod = dataGridView1.Rows[i].Cells[2].Value.ToString();
+                            decimal ile = decimal.Parse(dataGridView1.Rows[i].Cells[3].Value.ToString());
+                            decimal vat = decimal.Parse(dataGridView1.Rows[i].Cells[5].Value.ToString());
+                            // Net is derived again from the gross unit price shown in the grid, not
+                            // read back from the product. Because the gross was rounded to two places,
+                            // the net can differ slightly from the stored price.
+                            decimal netto = decimal.Parse(dataGridView1.Rows[i].Cells[4].Value.ToString()) / (vat / 100 + 1);
+                            int lp = i + 1;
+
+                            connection.Open();
+                            command.Parameters.Clear();
+                            // Numbers are put into the SQL text after swapping a decimal comma for a
+                            // dot. This lets a comma-decimal culture still produce valid MySQL
+                            // literals.
+                            command.CommandText = "insert into wydaniePozy(id_szkoly,id_wydanie,lp,nazwa,ile,netto,vat) values(" +
+                                Properties.Settings.Default["id_szkoly"] + "," + id_wydania + "," + lp + ",@nazwa," + ile.ToString().Replace(',', '.') + "," + netto.ToString().Replace(',', '.') + "," + vat.ToString().Replace(',', '.') + ")";
+                            command.Parameters.AddWithValue("@nazwa", nazwaprod.ToUpper());
+                            Reader = command.ExecuteReader();
+                            Reader.Close();
+
+                            // Issuing subtracts the quantity from stock and receiving adds it. Stock
+                            // can go negative if the user accepted that when editing the quantity.
+                            command.CommandText = "update produkty set magazyn = magazyn - " + ile.ToString().Replace(',', '.') + " where id_szkoly = " +
+                                Properties.Settings.Default["id_szkoly"] + " and id_produktu = " + id_prod;
+                            Reader = command.ExecuteReader();
+                            Reader.Close();
+                            connection.Close();
+                        }
+                    }
+                    else
+                    {
+                        connection.Open();
+                        command.Parameters.Clear();
+                        command.CommandText = "insert into przyjecie(id_szkoly,wystawia,dane1,dane2,numer,numerzmaska,data) values(" +
+                            Properties.Settings.Default["id_szkoly"] + ",@wystawia,@dane1,@dane2,@numer,@numerzmaska,@data)";
+                        command.Parameters.AddWithValue("@wystawia", Properties.Settings.Default["nazwisko"] + " " + Properties.Settings.Default["imie"]);
+                        command.Parameters.AddWithValue("@dane1", nazwa.Text);
+                        command.Parameters.AddWithValue("@dane2", adres.Text);
+                        command.Parameters.AddWithValue("@numer", nr.Text);
+                        command.Parameters.AddWithValue("@numerzmaska", nr.Text + maska.Text);
+                        command.Parameters.AddWithValue("@data", dateTimePicker1.Value.Date);
+                        Reader = command.ExecuteReader();
+                        Reader.Close();
+                        id_wydania = 0;
+                        // Same step for receipts. The id_wydania field holds the receipt id here too,
+                        // and it is what gets passed to printing.
+                        command.CommandText = "select max(id_przyjecia) from przyjecie where id_szkoly = " + Properties.Settings.Default["id_szkoly"];
+                        Reader = command.ExecuteReader();
+                        while (Reader.Read())
+                        {
+                            id_wydania = Reader.GetInt32(0);
+                        }
+                        Reader.Close();
+                        connection.Close();
+
+                        for (int i = 0; i < dataGridView1.Rows.Count; i++)
+                        {
+                            int id_prod = int.Parse(dataGridView1.Rows[i].Cells[0].Value.ToString());
+                            string nazwaprod = dataGridView1.Rows[i].Cells[2].Value.ToString();
+                            decimal ile = decimal.Parse(dataGridView1.Rows[i].Cells[3].Value.ToString());
+                            decimal vat = decimal.Parse(dataGridView1.Rows[i].Cells[5].Value.ToString());
+                            decimal netto = decimal.Parse(dataGridView1.Rows[i].Cells[4].Value.ToString()) / (vat / 100 + 1);
+                            int lp = i + 1;
+
+                            connection.Open();
+                            command.Parameters.Clear();
+                            command.CommandText = "insert into przyjeciePozy(id_szkoly,id_przyjecia,lp,nazwa,ile,netto,vat) values(" +
+                                Properties.Settings.Default["id_szkoly"] + "," + id_wydania + "," + lp + ",@nazwa," + ile.ToString().Replace(',', '.') + "," + netto.ToString().Replace(',', '.') + "," + vat.ToString().Replace(',', '.') + ")";
+                            command.Parameters.AddWithValue("@nazwa", nazwaprod.ToUpper());
+                            Reader = command.ExecuteReader();
+                            Reader.Close();
+
+                            command.CommandText = "update produkty set magazyn = magazyn + " + ile.ToString().Replace(',', '.') + " where id_szkoly = " +
+                                Properties.Settings.Default["id_szkoly"] + " and id_produktu = " + id_prod;
+                            Reader = command.ExecuteReader();
+                            Reader.Close();
+                            connection.Close();
+                        }
                     }
                 }
-                else
+                finally
                 {
-                    connection.Open();
-                    command.Parameters.Clear();
-                    command.CommandText = "insert into przyjecie(id_szkoly,wystawia,dane1,dane2,numer,numerzmaska,data) values(" +
-                        Properties.Settings.Default["id_szkoly"] + ",@wystawia,@dane1,@dane2,@numer,@numerzmaska,@data)";
-                    command.Parameters.AddWithValue("@wystawia", Properties.Settings.Default["nazwisko"] + " " + Properties.Settings.Default["imie"]);
-                    command.Parameters.AddWithValue("@dane1", nazwa.Text);
-                    command.Parameters.AddWithValue("@dane2", adres.Text);
-                    command.Parameters.AddWithValue("@numer", nr.Text);
-                    command.Parameters.AddWithValue("@numerzmaska", nr.Text + maska.Text);
-                    command.Parameters.AddWithValue("@data", dateTimePicker1.Value.Date);
-                    Reader = command.ExecuteReader();
-                    Reader.Close();
-                    id_wydania = 0;
-                    // Same step for receipts. The id_wydania field holds the receipt id here too,
-                    // and it is what gets passed to printing.
-                    command.CommandText = "select max(id_przyjecia) from przyjecie where id_szkoly = " + Properties.Settings.Default["id_szkoly"];
-                    Reader = command.ExecuteReader();
-                    while (Reader.Read())
-                    {
-                        id_wydania = Reader.GetInt32(0);
-                    }
-                    Reader.Close();
                     connection.Close();
-
-                    for (int i = 0; i < dataGridView1.Rows.Count; i++)
-                    {
-                        int id_prod = int.Parse(dataGridView1.Rows[i].Cells[0].Value.ToString());
-                        string nazwaprod = dataGridView1.Rows[i].Cells[2].Value.ToString();
-                        decimal ile = decimal.Parse(dataGridView1.Rows[i].Cells[3].Value.ToString());
-                        decimal vat = decimal.Parse(dataGridView1.Rows[i].Cells[5].Value.ToString());
-                        decimal netto = decimal.Parse(dataGridView1.Rows[i].Cells[4].Value.ToString()) / (vat / 100 + 1);
-                        int lp = i + 1;
-
-                        connection.Open();
-                        command.Parameters.Clear();
-                        command.CommandText = "insert into przyjeciePozy(id_szkoly,id_przyjecia,lp,nazwa,ile,netto,vat) values(" +
-                            Properties.Settings.Default["id_szkoly"] + "," + id_wydania + "," + lp + ",@nazwa," + ile.ToString().Replace(',', '.') + "," + netto.ToString().Replace(',', '.') + "," + vat.ToString().Replace(',', '.') + ")";
-                        command.Parameters.AddWithValue("@nazwa", nazwaprod.ToUpper());
-                        Reader = command.ExecuteReader();
-                        Reader.Close();
-
-                        command.CommandText = "update produkty set magazyn = magazyn + " + ile.ToString().Replace(',', '.') + " where id_szkoly = " +
-                            Properties.Settings.Default["id_szkoly"] + " and id_produktu = " + id_prod;
-                        Reader = command.ExecuteReader();
-                        Reader.Close();
-                        connection.Close();
-                    }
                 }
 
 

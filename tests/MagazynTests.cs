@@ -94,7 +94,9 @@ namespace Szkoła.Tests
         {
             Otworz(false);
             Wybierz(0, false);
-            // A receipt asks nothing about the stock, and its totals follow the quantity.
+            // A receipt asks nothing about the stock, refuses a quantity that is not a number, and
+            // its totals follow the quantity.
+            CollectionAssert.AreEqual(new[] { "UWAGA!" }, Okna(() => Ilosc(0, "trzy"), DialogResult.OK));
             Ilosc(0, "3");
             Assert.AreEqual("Pióro 3 4,80 64,80", Wiersz(0));
 
@@ -149,7 +151,7 @@ namespace Szkoła.Tests
             CollectionAssert.AreEqual(new[] { "UWAGA!" }, Okna(() => Ilosc(0, "7"), DialogResult.Yes));
             Assert.AreEqual("Zeszyt 7 16,10 86,10", Wiersz(0));
             CollectionAssert.AreEqual(new[] { "UWAGA!" }, Okna(() => Ilosc(0, "dwa"), DialogResult.OK));
-            Assert.AreEqual("Zeszyt 0 16,10 86,10", Wiersz(0));
+            Assert.AreEqual("Zeszyt 0 0,00 0,00", Wiersz(0));
         }
 
         [Test]
