@@ -41,8 +41,8 @@ namespace Szkoła
         private Label label9;
         private Button button1;
         /// <summary>
-        /// The caller must set these fields before the form is shown. Load reads id_ucznia, and the
-        /// save uses id_rezygnacji, kurs, nauczyciel and poziom.
+        /// The caller must set these fields before the form is shown. Load reads id_ucznia and
+        /// id_kursu, and the save uses id_rezygnacji, kurs, nauczyciel and poziom.
         /// </summary>
         public int id_rezygnacji;
         public int id_ucznia;
@@ -433,55 +433,60 @@ namespace Szkoła
         }
         private void rezygnacja_Load(object sender, EventArgs e)
         {
-            // If the query throws, the connection stays open, because nothing here closes it on
-            // failure.
+            // If the query or a read throws, the finally block still closes the shared connection,
+            // and with it the reader.
             connection.Open();
-            command.CommandText = "select * from uKursy where id_ucznia = " + id_ucznia;
-            Reader = command.ExecuteReader();
-            // Every matching row is applied in turn, so the last row's values win. A box enabled
-            // by an earlier row stays enabled even if a later row fills the other kind of payment.
-            while (Reader.Read())
+            try
             {
-                // Column 1 above zero marks a single payment. Otherwise columns 2 to 13 are read
-                // as instalments 1 to 12. This relies on the column order of uKursy, because the
-                // query uses select *.
-                if (Reader.GetDecimal(1) > 0)
+                command.CommandText = "select * from uKursy where id_ucznia = " + id_ucznia + " and id_kursu = @id_kursu";
+                command.Parameters.AddWithValue("@id_kursu", id_kursu);
+                Reader = command.ExecuteReader();
+                // Only the row of the course the pupil resigns from is read.
+                while (Reader.Read())
                 {
-                    // Amounts are shown with a decimal comma, for example 150.50 shows as
-                    // "150,50". The save step turns the comma back into a dot.
-                    textBox18.Text = Reader.GetDecimal(1).ToString().Replace('.',',');
-                    textBox18.Enabled = true;
-                }
-                else
-                {
-                    rata1.Text = Reader.GetDecimal(2).ToString().Replace('.', ',');
-                    rata2.Text = Reader.GetDecimal(3).ToString().Replace('.', ',');
-                    rata3.Text = Reader.GetDecimal(4).ToString().Replace('.', ',');
-                    rata4.Text = Reader.GetDecimal(5).ToString().Replace('.', ',');
-                    rata5.Text = Reader.GetDecimal(6).ToString().Replace('.', ',');
-                    rata6.Text = Reader.GetDecimal(7).ToString().Replace('.', ',');
-                    rata7.Text = Reader.GetDecimal(8).ToString().Replace('.', ',');
-                    rata8.Text = Reader.GetDecimal(9).ToString().Replace('.', ',');
-                    rata9.Text = Reader.GetDecimal(10).ToString().Replace('.', ',');
-                    rata10.Text = Reader.GetDecimal(11).ToString().Replace('.', ',');
-                    rata11.Text = Reader.GetDecimal(12).ToString().Replace('.', ',');
-                    rata12.Text = Reader.GetDecimal(13).ToString().Replace('.', ',');
-                    rata1.Enabled = true;
-                    rata2.Enabled = true;
-                    rata3.Enabled = true;
-                    rata4.Enabled = true;
-                    rata5.Enabled = true;
-                    rata6.Enabled = true;
-                    rata7.Enabled = true;
-                    rata8.Enabled = true;
-                    rata9.Enabled = true;
-                    rata10.Enabled = true;
-                    rata11.Enabled = true;
-                    rata12.Enabled = true;
+                    // Column 1 above zero marks a single payment. Otherwise columns 2 to 13 are read
+                    // as instalments 1 to 12. This relies on the column order of uKursy, because the
+                    // query uses select *.
+                    if (Reader.GetDecimal(1) > 0)
+                    {
+                        // Amounts are shown with a decimal comma, for example 150.50 shows as
+                        // "150,50". The save step turns the comma back into a dot.
+                        textBox18.Text = Reader.GetDecimal(1).ToString().Replace('.',',');
+                        textBox18.Enabled = true;
+                    }
+                    else
+                    {
+                        rata1.Text = Reader.GetDecimal(2).ToString().Replace('.', ',');
+                        rata2.Text = Reader.GetDecimal(3).ToString().Replace('.', ',');
+                        rata3.Text = Reader.GetDecimal(4).ToString().Replace('.', ',');
+                        rata4.Text = Reader.GetDecimal(5).ToString().Replace('.', ',');
+                        rata5.Text = Reader.GetDecimal(6).ToString().Replace('.', ',');
+                        rata6.Text = Reader.GetDecimal(7).ToString().Replace('.', ',');
+                        rata7.Text = Reader.GetDecimal(8).ToString().Replace('.', ',');
+                        rata8.Text = Reader.GetDecimal(9).ToString().Replace('.', ',');
+                        rata9.Text = Reader.GetDecimal(10).ToString().Replace('.', ',');
+                        rata10.Text = Reader.GetDecimal(11).ToString().Replace('.', ',');
+                        rata11.Text = Reader.GetDecimal(12).ToString().Replace('.', ',');
+                        rata12.Text = Reader.GetDecimal(13).ToString().Replace('.', ',');
+                        rata1.Enabled = true;
+                        rata2.Enabled = true;
+                        rata3.Enabled = true;
+                        rata4.Enabled = true;
+                        rata5.Enabled = true;
+                        rata6.Enabled = true;
+                        rata7.Enabled = true;
+                        rata8.Enabled = true;
+                        rata9.Enabled = true;
+                        rata10.Enabled = true;
+                        rata11.Enabled = true;
+                        rata12.Enabled = true;
+                    }
                 }
             }
-            Reader.Close();
-            connection.Close();
+            finally
+            {
+                connection.Close();
+            }
         }
         private void button1_Click(object sender, EventArgs e)
         {
@@ -492,6 +497,9 @@ namespace Szkoła
                 if (textBox1.Text.Length > 3)
                 {
                     connection.Open();
+                    // The insert and the update are committed together; if either fails, the catch
+                    // below closes the connection, which rolls the insert back.
+                    MySqlTransaction transakcja = connection.BeginTransaction();
                     // The command object is shared and reused, so parameters left from earlier
                     // calls must be removed first.
                     command.Parameters.Clear();
@@ -522,8 +530,6 @@ namespace Szkoła
                     Reader = command.ExecuteReader();
                     Reader.Close();
                     command.Parameters.Clear();
-                    // The update runs after the insert and without a transaction. If it fails, the
-                    // rKursy row is kept.
                     command.CommandText = "update rezygnacje set powod = @powod, datarezygnacji = @datarezygnacji where id_rezygnacja = @id_rezygnacji";
                     // The reason is stored in upper case.
                     command.Parameters.AddWithValue("@powod", textBox1.Text.ToUpper());
@@ -532,6 +538,7 @@ namespace Szkoła
                     Reader = command.ExecuteReader();
                     Reader.Close();
                     command.Parameters.Clear();
+                    transakcja.Commit();
                     connection.Close();
                     this.Close();
                 }

@@ -53,77 +53,81 @@ namespace Szkoła
 
             dataGridView1.Rows.Clear();
             connection.Open();
-            // The join yields one row per course per weekly session, so a course with three
-            // sessions arrives as three rows that the loop below folds into one grid row.
-            command.CommandText = "SELECT   `kursy`.`id_kursu`,     `kursy`.`nazwa`,   `intens`.`Nazwa`,   `kursy`.`rocznik`,   `nauczyciele`.`imie`,   `nauczyciele`.`nazwisko`,   `zajecia`.`dataod`,   `zajecia`.`datado`,   `zajecia`.`dzien`,   `zajecia`.`sala` FROM   `kursy`   INNER JOIN `nauczyciele` ON (`kursy`.`id_szkoly` = `nauczyciele`.`id_szkoly`)   AND (`kursy`.`id_nauczyciela` = `nauczyciele`.`id_nauczyciela`)   INNER JOIN `zajecia` ON (`nauczyciele`.`id_szkoly` = `zajecia`.`id_szkoly`)   AND (`zajecia`.`id_kursu` = `kursy`.`id_kursu`)   INNER JOIN `intens` ON (`zajecia`.`id_szkoly` = `intens`.`id_szkoly`)   AND (`intens`.`id_intens` = `kursy`.`id_intens`) where kursy.id_szkoly = @id_szkoly order by kursy.nazwa ";
-            command.Parameters.Clear();
-            command.Parameters.AddWithValue("@id_szkoly", Properties.Settings.Default["id_szkoly"]);
-            Reader = command.ExecuteReader();
-
-            // Rows are grouped by course id, so all rows of one course must arrive one after
-            // another; the values of a course are flushed only when the id changes, and the last
-            // course after the loop ends.
-            while (Reader.Read())
+            try
             {
-                if (id != Reader.GetInt32(0))
+                // The join yields one row per course per weekly session, so a course with three
+                // sessions arrives as three rows that the loop below folds into one grid row.
+                command.CommandText = "SELECT   `kursy`.`id_kursu`,     `kursy`.`nazwa`,   `intens`.`Nazwa`,   `kursy`.`rocznik`,   `nauczyciele`.`imie`,   `nauczyciele`.`nazwisko`,   `zajecia`.`dataod`,   `zajecia`.`datado`,   `zajecia`.`dzien`,   `zajecia`.`sala` FROM   `kursy`   INNER JOIN `nauczyciele` ON (`kursy`.`id_szkoly` = `nauczyciele`.`id_szkoly`)   AND (`kursy`.`id_nauczyciela` = `nauczyciele`.`id_nauczyciela`)   INNER JOIN `zajecia` ON (`nauczyciele`.`id_szkoly` = `zajecia`.`id_szkoly`)   AND (`zajecia`.`id_kursu` = `kursy`.`id_kursu`)   INNER JOIN `intens` ON (`zajecia`.`id_szkoly` = `intens`.`id_szkoly`)   AND (`intens`.`id_intens` = `kursy`.`id_intens`) where kursy.id_szkoly = @id_szkoly order by kursy.nazwa, kursy.id_kursu ";
+                command.Parameters.Clear();
+                command.Parameters.AddWithValue("@id_szkoly", Properties.Settings.Default["id_szkoly"]);
+                Reader = command.ExecuteReader();
+
+                // Rows are grouped by course id, so all rows of one course must arrive one after
+                // another, which the order by id within the name ensures; the values of a course
+                // are flushed only when the id changes, and the last course after the loop ends.
+                while (Reader.Read())
                 {
-                    // id starts at 0, so the first change of id has nothing collected yet and adds
-                    // no row.
-                    if (id != 0) // żeby pominąć pustą nazwę
+                    if (id != Reader.GetInt32(0))
                     {
-                        // dz marks a course whose session day maps to the empty entry dzien[0];
-                        // such a course gets no grid row at all.
-                        if (dz) { } else
+                        // id starts at 0, so the first change of id has nothing collected yet and adds
+                        // no row.
+                        if (id != 0) // żeby pominąć pustą nazwę
                         {
-                            dataGridView1.Rows.Add(id, p, n, r, prow, o);
-                            if (dzien[Reader.GetInt32(8)] == "")
+                            // dz marks a course whose session day maps to the empty entry dzien[0];
+                            // such a course gets no grid row at all.
+                            if (dz) { } else
                             {
-                                dz = true;
+                                dataGridView1.Rows.Add(id, p, n, r, prow, o);
+                                if (dzien[Reader.GetInt32(8)] == "")
+                                {
+                                    dz = true;
+                                }
+                                else
+                                {
+                                    dz = false;
+                                }
                             }
-                            else
-                            {
-                                dz = false;
-                            }
+                        }                 
+                        // From here on, p, n, r, prow and o belong to the new course; o is reset so
+                        // the timetable of the previous course does not carry over.
+                        id = Reader.GetInt32(0);
+                        o = "";
+                        if (dzien[Reader.GetInt32(8)] == "")
+                        {
+                            dz = true;
                         }
-                    }                 
-                    // From here on, p, n, r, prow and o belong to the new course; o is reset so
-                    // the timetable of the previous course does not carry over.
-                    id = Reader.GetInt32(0);
-                    o = "";
-                    if (dzien[Reader.GetInt32(8)] == "")
+                        else
+                        {
+                            dz = false;
+                        }
+                    }
+
+                    if (dz)
                     {
-                        dz = true;
                     }
                     else
                     {
-                        dz = false;
+                        // Each session adds one line, e.g. "Wtorek 16:00-17:30", so a course meeting
+                        // on Tuesday and Thursday shows two lines in the Zajęcia cell. The day value
+                        // must lie in 0..6 or dzien throws IndexOutOfRangeException.
+                        o = o + dzien[Reader.GetInt32(8)] + " " + Reader.GetDateTime(6).ToShortTimeString() + "-" + Reader.GetDateTime(7).ToShortTimeString() + Environment.NewLine;
+
+                        p = Reader.GetString(1);
+                        n = Reader.GetString(2);
+                        r = Reader.GetInt32(3);
+                        prow = Reader.GetString(5) + " " + Reader.GetString(4);
                     }
                 }
-
-                if (dz)
-                {
-                }
-                else
-                {
-                    // Each session adds one line, e.g. "Wtorek 16:00-17:30", so a course meeting
-                    // on Tuesday and Thursday shows two lines in the Zajęcia cell. The day value
-                    // must lie in 0..6 or dzien throws IndexOutOfRangeException.
-                    o = o + dzien[Reader.GetInt32(8)] + " " + Reader.GetDateTime(6).ToShortTimeString() + "-" + Reader.GetDateTime(7).ToShortTimeString() + Environment.NewLine;
-
-                    p = Reader.GetString(1);
-                    n = Reader.GetString(2);
-                    r = Reader.GetInt32(3);
-                    prow = Reader.GetString(5) + " " + Reader.GetString(4);
-                }
             }
-
-            // The shared connection can hold only one open reader, so it is closed before any
-            // other query runs.
-            Reader.Close();
-            connection.Close();
+            finally
+            {
+                // The shared connection can hold only one open reader, so it is closed, and the
+                // reader with it, before any other query runs, also when a read throws.
+                connection.Close();
+            }
             // The loop stops before flushing the last course, so it is added here unless it was
-            // marked dz.
-            if (dz) { } else
+            // marked dz or no course was read at all.
+            if (dz || id == 0) { } else
             {
                 dataGridView1.Rows.Add(id, p, n, r, prow, o);
             }
@@ -143,8 +147,8 @@ namespace Szkoła
 
         /// <summary>
         /// Fills the discount grid and the price fields for the course in row r of dataGridView1,
-        /// then takes the loyalty discount off the single price, because checkBox2 ("Odlicz staż")
-        /// starts checked.
+        /// then takes the loyalty discount off, while checkBox2 ("Odlicz staż") is checked, in the
+        /// payment mode that checkBox1 shows.
         /// </summary>
         public void ladujcene(int r)
         {
@@ -216,10 +220,12 @@ namespace Szkoła
             Reader.Close();
             connection.Close();
 
-            // Example: price 1200 and a loyalty discount of 50 show 1150. This runs on every
-            // course click, and the subtraction always hits the single price, whatever checkBox1
-            // and checkBox2 show at that moment.
-            textBox18.Text = (decimal.Parse(textBox18.Text) - stazowe).ToString();
+            // Example: price 1200 and a loyalty discount of 50 show 1150, or with instalments the
+            // last instalment is 50 lower. This runs on every course click on freshly read prices.
+            if (checkBox2.Checked)
+            {
+                checkBox2_CheckedChanged(checkBox2, EventArgs.Empty);
+            }
         }
 
         /// <summary>
@@ -237,7 +243,7 @@ namespace Szkoła
                 // Takes the row with the highest threshold od that does not exceed stazu. Example:
                 // thresholds 0, 12 and 24 with stazu 18 select the row with od 12. With no
                 // threshold at or below stazu, no row comes back and stazowe stays 0.
-                command.CommandText = "select kwota from staz where id_szkoly = @id_szkoly and od = (select max(od) from staz where od <= @stazu)";
+                command.CommandText = "select kwota from staz where id_szkoly = @id_szkoly and od = (select max(od) from staz where id_szkoly = @id_szkoly and od <= @stazu)";
                 command.Parameters.Clear();
                 command.Parameters.AddWithValue("@id_szkoly", Properties.Settings.Default["id_szkoly"]);
                 command.Parameters.AddWithValue("@stazu", stazu);
@@ -474,41 +480,50 @@ namespace Szkoła
                         rata7.Text = "0"; rata8.Text = "0"; rata9.Text = "0"; rata10.Text = "0"; rata11.Text = "0"; rata12.Text = "0";
                     }
                     connection.Open();
-                    command.CommandText = "delete from uKursy where id_szkoly = @id_szkoly and id_ucznia = @id_ucznia";
-                    command.Parameters.Clear();
-                    command.Parameters.AddWithValue("@id_szkoly", Properties.Settings.Default["id_szkoly"]);
-                    command.Parameters.AddWithValue("@id_ucznia", id_ucznia);
-                    Reader = command.ExecuteReader();
-                    Reader.Close();
-                    connection.Close();
+                    // The delete and the insert run in one transaction: if the insert is refused,
+                    // closing the connection uncommitted rolls the delete back, so the pupil keeps
+                    // the previous enrolment.
+                    MySqlTransaction transakcja = connection.BeginTransaction();
+                    try
+                    {
+                        command.CommandText = "delete from uKursy where id_szkoly = @id_szkoly and id_ucznia = @id_ucznia";
+                        command.Parameters.Clear();
+                        command.Parameters.AddWithValue("@id_szkoly", Properties.Settings.Default["id_szkoly"]);
+                        command.Parameters.AddWithValue("@id_ucznia", id_ucznia);
+                        Reader = command.ExecuteReader();
+                        Reader.Close();
 
-                    connection.Open();
-                    command.CommandText = "insert into uKursy(platnoscjedn,rata1,rata2,rata3,rata4,rata5,rata6,rata7,rata8,rata9,rata10,rata11,rata12,id_szkoly,id_ucznia,id_kursu) values(" +
-            "@platnoscjedn,@rata1,@rata2,@rata3,@rata4,@rata5,@rata6,@rata7,@rata8,@rata9,@rata10,@rata11,@rata12,@id_szkoly,@id_ucznia,@id_kursu)";
-                    command.Parameters.Clear();
-                    // The boxes show amounts in the current culture, for example "1150,50" in
-                    // Polish settings; swapping the comma for a dot gives a decimal string the
-                    // database parses. A grouping separator or a wrong value in a box is not
-                    // handled here.
-                    command.Parameters.AddWithValue("@platnoscjedn", textBox18.Text.Replace(',', '.'));
-                    command.Parameters.AddWithValue("@rata1", rata1.Text.Replace(',', '.'));
-                    command.Parameters.AddWithValue("@rata2", rata2.Text.Replace(',', '.'));
-                    command.Parameters.AddWithValue("@rata3", rata3.Text.Replace(',', '.'));
-                    command.Parameters.AddWithValue("@rata4", rata4.Text.Replace(',', '.'));
-                    command.Parameters.AddWithValue("@rata5", rata5.Text.Replace(',', '.'));
-                    command.Parameters.AddWithValue("@rata6", rata6.Text.Replace(',', '.'));
-                    command.Parameters.AddWithValue("@rata7", rata7.Text.Replace(',', '.'));
-                    command.Parameters.AddWithValue("@rata8", rata8.Text.Replace(',', '.'));
-                    command.Parameters.AddWithValue("@rata9", rata9.Text.Replace(',', '.'));
-                    command.Parameters.AddWithValue("@rata10", rata10.Text.Replace(',', '.'));
-                    command.Parameters.AddWithValue("@rata11", rata11.Text.Replace(',', '.'));
-                    command.Parameters.AddWithValue("@rata12", rata12.Text.Replace(',', '.'));
-                    command.Parameters.AddWithValue("@id_szkoly", Properties.Settings.Default["id_szkoly"]);
-                    command.Parameters.AddWithValue("@id_ucznia", id_ucznia);
-                    command.Parameters.AddWithValue("@id_kursu", dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[0].Value.ToString());
-                    Reader = command.ExecuteReader();
-                    Reader.Close();
-                    connection.Close();
+                        command.CommandText = "insert into uKursy(platnoscjedn,rata1,rata2,rata3,rata4,rata5,rata6,rata7,rata8,rata9,rata10,rata11,rata12,id_szkoly,id_ucznia,id_kursu) values(" +
+                "@platnoscjedn,@rata1,@rata2,@rata3,@rata4,@rata5,@rata6,@rata7,@rata8,@rata9,@rata10,@rata11,@rata12,@id_szkoly,@id_ucznia,@id_kursu)";
+                        command.Parameters.Clear();
+                        // The boxes show amounts in the current culture, for example "1150,50" in
+                        // Polish settings; swapping the comma for a dot gives a decimal string the
+                        // database parses. A grouping separator or a wrong value in a box makes the
+                        // database refuse the insert.
+                        command.Parameters.AddWithValue("@platnoscjedn", textBox18.Text.Replace(',', '.'));
+                        command.Parameters.AddWithValue("@rata1", rata1.Text.Replace(',', '.'));
+                        command.Parameters.AddWithValue("@rata2", rata2.Text.Replace(',', '.'));
+                        command.Parameters.AddWithValue("@rata3", rata3.Text.Replace(',', '.'));
+                        command.Parameters.AddWithValue("@rata4", rata4.Text.Replace(',', '.'));
+                        command.Parameters.AddWithValue("@rata5", rata5.Text.Replace(',', '.'));
+                        command.Parameters.AddWithValue("@rata6", rata6.Text.Replace(',', '.'));
+                        command.Parameters.AddWithValue("@rata7", rata7.Text.Replace(',', '.'));
+                        command.Parameters.AddWithValue("@rata8", rata8.Text.Replace(',', '.'));
+                        command.Parameters.AddWithValue("@rata9", rata9.Text.Replace(',', '.'));
+                        command.Parameters.AddWithValue("@rata10", rata10.Text.Replace(',', '.'));
+                        command.Parameters.AddWithValue("@rata11", rata11.Text.Replace(',', '.'));
+                        command.Parameters.AddWithValue("@rata12", rata12.Text.Replace(',', '.'));
+                        command.Parameters.AddWithValue("@id_szkoly", Properties.Settings.Default["id_szkoly"]);
+                        command.Parameters.AddWithValue("@id_ucznia", id_ucznia);
+                        command.Parameters.AddWithValue("@id_kursu", dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[0].Value.ToString());
+                        Reader = command.ExecuteReader();
+                        Reader.Close();
+                        transakcja.Commit();
+                    }
+                    finally
+                    {
+                        connection.Close();
+                    }
 
                     // A non-zero id_kursu means the pupil came in with an existing course, so this
                     // is a change of course; ZmianaKursu gets the old course, the new course and

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using MySql.Data.MySqlClient;
 using NUnit.Framework;
 using static Szkoła.Tests.Pomoc;
 
@@ -21,7 +22,8 @@ namespace Szkoła.Tests
             // Course 1: 1200 at once or 10 instalments of 120.
             Sql("insert into Ceny(id_szkoly,id_kursu,cena,ilerat,rata1,rata2,rata3,rata4,rata5,rata6,rata7,rata8,rata9,rata10) values(1,1,1200,10,120,120,120,120,120,120,120,120,120,120),(1,2,1000,4,250,250,250,250,0,0,0,0,0,0)");
             Sql("insert into rabaty(id_szkoly,id_kursu,nazwa,wartosc,rabatod) values(1,1,'Rodzeństwo',100,0),(1,1,'Wrzesień',20,3),(1,1,'Ostatnia',40,13),(1,1,'Wszystkie',50,14)");
-            Sql("insert into staz values(1,0,0),(1,12,50),(1,24,80)");
+            // Another school's threshold must not hide this school's.
+            Sql("insert into staz values(1,0,0),(1,12,50),(1,24,80),(2,15,70)");
         }
 
         [TearDown]
@@ -78,6 +80,11 @@ namespace Szkoła.Tests
             Wybierz(1);
             Assert.AreEqual(4, Pole<DataGridView>(form, "dataGridView2").Rows.Count);
             Assert.AreEqual("1150,00 120,00", Ceny().Substring(0, 14));
+            // A refused amount leaves the earlier enrolment in place.
+            Pole<TextBox>(form, "textBox18").Text = "1150 zł";
+            Assert.Throws<MySqlException>(() => Okna(() => Klik(form, "button1"), DialogResult.Yes));
+            Assert.AreEqual(999m, Skalar("select platnoscjedn from uKursy where id_ucznia = 5"));
+            Pole<TextBox>(form, "textBox18").Text = "1150,00";
             CollectionAssert.AreEqual(new[] { "", "OK" }, Okna(() => Klik(form, "button1"), DialogResult.Yes, DialogResult.OK));
 
             Assert.AreEqual("1 1150.00 0.00 0.00", Skalar("select concat(id_kursu,' ',platnoscjedn,' ',rata1,' ',rata12) from uKursy where id_ucznia = 5"));
@@ -143,6 +150,15 @@ namespace Szkoła.Tests
             Assert.AreEqual("1120,00 120,00 120,00 120,00 120,00 120,00 120,00 120,00 120,00 120,00 120,00", Ceny());
             Zaznacz("checkBox2", false);
             Assert.AreEqual("1200,00 120,00 120,00 120,00 120,00 120,00 120,00 120,00 120,00 120,00 120,00", Ceny());
+            // A course clicked again takes the discount only while it is ticked, in the mode shown.
+            Wybierz(1);
+            Assert.AreEqual("1200,00 120,00 120,00 120,00 120,00 120,00 120,00 120,00 120,00 120,00 120,00", Ceny());
+            Zaznacz("checkBox1", true);
+            Zaznacz("checkBox2", true);
+            Wybierz(1);
+            Assert.AreEqual("1200,00 120,00 120,00 120,00 120,00 120,00 120,00 120,00 120,00 120,00 40,00", Ceny());
+            Zaznacz("checkBox2", false);
+            Assert.AreEqual("1200,00 120,00 120,00 120,00 120,00 120,00 120,00 120,00 120,00 120,00 120,00", Ceny());
 
             // Instalments are saved, and the single price as 0.
             Zaznacz("checkBox1", true);
@@ -177,9 +193,10 @@ namespace Szkoła.Tests
 
         rezygnacja Rezygnacja()
         {
-            Sql("insert into uKursy(id_szkoly,id_ucznia,id_kursu,rata1,rata2) values(1,5,1,120.5,120)");
+            // The pupil resigns from course 1 only; course 2 is paid at once.
+            Sql("insert into uKursy(id_szkoly,id_ucznia,id_kursu,platnoscjedn,rata1,rata2) values(1,5,1,0,120.5,120),(1,5,2,999,0,0)");
             Sql("insert into rezygnacje(id_rezygnacja) values(3)");
-            rezygnacja r = new rezygnacja { id_rezygnacji = 3, id_ucznia = 5, kurs = "Angielski A1", nauczyciel = "Kowalski Jan", poziom = "Standard" };
+            rezygnacja r = new rezygnacja { id_rezygnacji = 3, id_ucznia = 5, id_kursu = 1, kurs = "Angielski A1", nauczyciel = "Kowalski Jan", poziom = "Standard" };
             form = r;
             r.Show();
             return r;
