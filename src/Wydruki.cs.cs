@@ -280,9 +280,9 @@ namespace Szkoła
                     while (Reader.Read())
                     {
                         // The first due date is that day in the course's start month. A day the
-                        // month lacks, such as 31 in April, makes the DateTime constructor throw.
-                        // The catch block then closes the window.
-                        DateTime termin = new DateTime(Reader.GetDateTime(12).Year, Reader.GetDateTime(12).Month, miesiac, 0, 0, 0);
+                        // month lacks, such as 31 in April, becomes the month's last day.
+                        DateTime poczatek = Reader.GetDateTime(12);
+                        DateTime termin = new DateTime(poczatek.Year, poczatek.Month, Math.Min(miesiac, DateTime.DaysInMonth(poczatek.Year, poczatek.Month)), 0, 0, 0);
                         // An instalment of zero or less is skipped and does not move the date. The
                         // next positive instalment takes the same month.
                         if (Reader.GetDecimal(0) > 0)
@@ -432,8 +432,8 @@ namespace Szkoła
                 if (zmianyKursow)
                 {
                     this.reportViewer1.LocalReport.ReportPath = "zmianaKursu.rdlc";
-                    // The course-change rows are read for all pupils. The query is not limited by
-                    // school or by @id.
+                    // The course-change rows are read for all pupils of this school; the query is
+                    // not limited by @id.
                     baza.Tables["zmianykursow"].Clear();
                     connection.Open();
                     command.CommandText = "" +
@@ -449,6 +449,7 @@ namespace Szkoła
                         "from uczniowie " +
                         "join zmianaKursu " +
                         "on uczniowie.id_ucznia = zmianaKursu.id_ucznia " +
+                        "where uczniowie.id_szkoly = @id_szkoly " +
                         "order by uczniowie.nazwisko,uczniowie.imie";
                     Reader = command.ExecuteReader();
                     while (Reader.Read())
@@ -859,10 +860,12 @@ namespace Szkoła
                         decimal do_zaplaty = 0;
 
                         // A positive total fee is treated as a single amount. It counts as due
-                        // only once this year's first due date, in the start month, has passed.
+                        // only once this school year's first due date, in the start month, has
+                        // passed; before the start month the school year began last year.
                         if (naleznosci > 0)
                         {
-                            DateTime data = new DateTime(DateTime.Now.Year, miesiac, termin, 0, 0, 0);
+                            int rok = DateTime.Now.Month < miesiac ? DateTime.Now.Year - 1 : DateTime.Now.Year;
+                            DateTime data = new DateTime(rok, miesiac, Math.Min(termin, DateTime.DaysInMonth(rok, miesiac)), 0, 0, 0);
                             if (data < DateTime.Now)
                             {
                                 do_zaplaty = naleznosci - wplacono;
