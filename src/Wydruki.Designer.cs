@@ -348,7 +348,7 @@ namespace Szkoła
             this.Text = "Wydruki";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Wydruki_FormClosing);
-            this.Load += new System.EventHandler(this.Wydruki2_Load);
+            this.Load += new System.EventHandler(this.Wydruki_Load);
             ((System.ComponentModel.ISupportInitialize)(this.planZajecBindingSource1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.planDaneBindingSource1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.firmaBindingSource)).EndInit();

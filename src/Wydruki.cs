@@ -927,7 +927,7 @@ namespace Szkoła
             }
         }
 
-        private void Wydruki2_Load(object sender, EventArgs e)
+        private void Wydruki_Load(object sender, EventArgs e)
         {
             this.reportViewer1.RefreshReport();
             this.Refresh();
