@@ -238,7 +238,7 @@ namespace Szkoła
                     connection.Open();
                     // Pobranie danych z bazy do raportu
 
-                    command.CommandText = "select * from uczniowie where id_szkoly = @id_szkoly and id_ucznia = @id"; ;
+                    command.CommandText = "select * from uczniowie where id_szkoly = @id_szkoly and id_ucznia = @id";
 
                     Reader = command.ExecuteReader();
                     while (Reader.Read())
@@ -253,7 +253,7 @@ namespace Szkoła
                 }
                 if (harmonogram)
                 {
-                    int miesiac = 0;
+                    int dzienTerminu = 0;
 
                     baza.Tables["firma"].Rows.Add(Properties.Settings.Default["nazwa"], Properties.Settings.Default["adres"], Properties.Settings.Default["miasto"], Properties.Settings.Default["kod"], Properties.Settings.Default["nip"], Properties.Settings.Default["bank"] + " " + Properties.Settings.Default["nrbanku"], path.Replace(@"\", @"//"));
 
@@ -264,8 +264,7 @@ namespace Szkoła
                     Reader = command.ExecuteReader();
                     while (Reader.Read())
                     {
-                        int rokakademicki = Reader.GetInt32(0);
-                        miesiac = Reader.GetInt32(1);
+                        dzienTerminu = Reader.GetInt32(1);
                     }
                     Reader.Close();
                     connection.Close();
@@ -282,7 +281,7 @@ namespace Szkoła
                         // The first due date is that day in the course's start month. A day the
                         // month lacks, such as 31 in April, becomes the month's last day.
                         DateTime poczatek = Reader.GetDateTime(12);
-                        DateTime termin = new DateTime(poczatek.Year, poczatek.Month, Math.Min(miesiac, DateTime.DaysInMonth(poczatek.Year, poczatek.Month)), 0, 0, 0);
+                        DateTime termin = new DateTime(poczatek.Year, poczatek.Month, Math.Min(dzienTerminu, DateTime.DaysInMonth(poczatek.Year, poczatek.Month)), 0, 0, 0);
                         // An instalment of zero or less is skipped and does not move the date. The
                         // next positive instalment takes the same month.
                         if (Reader.GetDecimal(0) > 0)
@@ -653,7 +652,7 @@ namespace Szkoła
                         // stays 0.
                         idkon = Reader.GetInt32(2);
                         this.reportViewer1.LocalReport.DisplayName = "faktura_" + Reader.GetString(6) + @"/" + Reader.GetString(7);
-                        baza.Tables["fv"].Rows.Add(Reader.GetString(6).ToString() + @"/" + Reader.GetString(7).ToString(), Reader.GetDateTime(3).ToShortDateString(), Reader.GetDateTime(4).ToShortDateString(), sposob, Reader.GetString(5));
+                        baza.Tables["fv"].Rows.Add(Reader.GetString(6) + @"/" + Reader.GetString(7), Reader.GetDateTime(3).ToShortDateString(), Reader.GetDateTime(4).ToShortDateString(), sposob, Reader.GetString(5));
 
 
                     }
