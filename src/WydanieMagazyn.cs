@@ -327,24 +327,24 @@ namespace Szkoła
         public void dodajprodukt(int id)
         {
             connection.Open();
-            decimal cena, ile, magazyn, brutto;
+            decimal cena, vat, magazyn, brutto;
             command.CommandText = "select * from produkty where id_szkoly = " + Properties.Settings.Default["id_szkoly"] + " and id_produktu = " + id;
             Reader = command.ExecuteReader();
             while (Reader.Read())
             {
                 cena = Reader.GetDecimal(3);
-                ile = Reader.GetDecimal(4);
+                vat = Reader.GetDecimal(4);
                 magazyn = Reader.GetDecimal(5);
                 // The stored price is net, and the row shows the gross unit price. Example: net
                 // 10.00 at rate 23 gives 10.00 × 1.23 = 12.30, and the VAT column starts at 2.30.
-                brutto = decimal.Round(cena * (ile / 100 + 1), 2);
+                brutto = decimal.Round(cena * (vat / 100 + 1), 2);
 
                 // Cell order follows the grid columns: product id (hidden), line number, name,
                 // quantity (starts at 0), unit gross, VAT rate, VAT value, gross value, stock
                 // (hidden). Cells are later read by these indexes, so the column order cannot
                 // change on its own.
                 dataGridView1.Rows.Add(Reader.GetInt32(0), dataGridView1.Rows.Count + 1, Reader.GetString(2), 0,
-                    brutto, ile, (brutto - cena), brutto, magazyn);
+                    brutto, vat, (brutto - cena), brutto, magazyn);
                 // Only the quantity cell (index 3) stays editable. Everything else comes from the
                 // product record or is calculated from the quantity.
                 dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[1].ReadOnly = true;
