@@ -44,11 +44,11 @@ namespace Szkoła
         public void kursy() 
         {
             int id = 0;
-            string p = "";
-            string n = "";
-            string o = "";
+            string nazwa = "";
+            string intensywnosc = "";
+            string zajecia = "";
             string prow = "";
-            int r = 0;
+            int rocznik = 0;
             bool dz = false;
 
             dataGridView1.Rows.Clear();
@@ -77,7 +77,7 @@ namespace Szkoła
                             // such a course gets no grid row at all.
                             if (dz) { } else
                             {
-                                dataGridView1.Rows.Add(id, p, n, r, prow, o);
+                                dataGridView1.Rows.Add(id, nazwa, intensywnosc, rocznik, prow, zajecia);
                                 if (dzien[Reader.GetInt32(8)] == "")
                                 {
                                     dz = true;
@@ -88,10 +88,11 @@ namespace Szkoła
                                 }
                             }
                         }                 
-                        // From here on, p, n, r, prow and o belong to the new course; o is reset so
-                        // the timetable of the previous course does not carry over.
+                        // From here on, nazwa, intensywnosc, rocznik, prow and zajecia belong to the new
+                        // course; zajecia is reset so the timetable of the previous course does not
+                        // carry over.
                         id = Reader.GetInt32(0);
-                        o = "";
+                        zajecia = "";
                         if (dzien[Reader.GetInt32(8)] == "")
                         {
                             dz = true;
@@ -110,11 +111,11 @@ namespace Szkoła
                         // Each session adds one line, e.g. "Wtorek 16:00-17:30", so a course meeting
                         // on Tuesday and Thursday shows two lines in the Zajęcia cell. The day value
                         // must lie in 0..6 or dzien throws IndexOutOfRangeException.
-                        o = o + dzien[Reader.GetInt32(8)] + " " + Reader.GetDateTime(6).ToShortTimeString() + "-" + Reader.GetDateTime(7).ToShortTimeString() + Environment.NewLine;
+                        zajecia = zajecia + dzien[Reader.GetInt32(8)] + " " + Reader.GetDateTime(6).ToShortTimeString() + "-" + Reader.GetDateTime(7).ToShortTimeString() + Environment.NewLine;
 
-                        p = Reader.GetString(1);
-                        n = Reader.GetString(2);
-                        r = Reader.GetInt32(3);
+                        nazwa = Reader.GetString(1);
+                        intensywnosc = Reader.GetString(2);
+                        rocznik = Reader.GetInt32(3);
                         prow = Reader.GetString(5) + " " + Reader.GetString(4);
                     }
                 }
@@ -129,7 +130,7 @@ namespace Szkoła
             // marked dz or no course was read at all.
             if (dz || id == 0) { } else
             {
-                dataGridView1.Rows.Add(id, p, n, r, prow, o);
+                dataGridView1.Rows.Add(id, nazwa, intensywnosc, rocznik, prow, zajecia);
             }
 
             // When the form is opened with an existing course id, that row is selected and its
